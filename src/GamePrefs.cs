@@ -9,9 +9,7 @@ public class GamePrefs : O2081 {
 
 	public long GetPennies() {
 		string key = "PENNIES";
-		object stored = O2086[key];
-		long value = Convert.ToInt64( stored );
-		return value;
+		return Convert.ToInt64( O2086[key] );
 	}
 
 	public void AddPennies( long amount ) {
@@ -35,9 +33,7 @@ public class GamePrefs : O2081 {
 	
 	public long GetLastDenom() {
 		string key = "LAST_DENOM";
-		object stored = O2086[key];
-		long value = Convert.ToInt64( stored );
-		return value;
+		return Convert.ToInt64( O2086[key] );
 	}
 	
 	public void AddLastDenom( long amount ) {
@@ -61,9 +57,7 @@ public class GamePrefs : O2081 {
 	
 	public long GetTotalPennyIn() {
 		string key = "TOTAL_PENNY_IN";
-		object stored = O2086[key];
-		long value = Convert.ToInt64( stored );
-		return value;
+		return Convert.ToInt64( O2086[key] );
 	}
 	
 	public void AddTotalPennyIn( long amount ) {
@@ -87,9 +81,7 @@ public class GamePrefs : O2081 {
 	
 	public long GetTotalPennyOut() {
 		string key = "TOTAL_PENNY_OUT";
-		object stored = O2086[key];
-		long value = Convert.ToInt64( stored );
-		return value;
+		return Convert.ToInt64( O2086[key] );
 	}
 	
 	public void AddTotalPennyOut( long amount ) {
@@ -113,9 +105,7 @@ public class GamePrefs : O2081 {
 	
 	public long GetTotalPlayCount() {
 		string key = "TOTAL_PLAY_COUNT";
-		object stored = O2086[key];
-		long value = Convert.ToInt64( stored );
-		return value;
+		return Convert.ToInt64( O2086[key] );
 	}
 	
 	public void AddTotalPlayCount( long amount ) {
@@ -139,9 +129,7 @@ public class GamePrefs : O2081 {
 	
 	public long GetTotalCycleCount() {
 		string key = "TOTAL_CYCLE_COUNT";
-		object stored = O2086[key];
-		long value = Convert.ToInt64( stored );
-		return value;
+		return Convert.ToInt64( O2086[key] );
 	}
 	
 	public void AddTotalCycleCount( long amount ) {

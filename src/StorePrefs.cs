@@ -5,9 +5,7 @@ public class StorePrefs : O2081 {
 
 	public long GetChipCredits( int chip ) {
 		string key = "CHIP" + chip;
-		object stored = O2086[key];
-		long value = Convert.ToInt64( stored );
-		return value;
+		return Convert.ToInt64( O2086[key] );
 	}
 
 	public long O2168() {
