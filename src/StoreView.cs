@@ -19,15 +19,14 @@ public class StoreView : O2133 {
 	private static Action<string> restoreCallback;
 
 
-	public StoreView( O1997 owner ) : base( owner ) {								// CONSTRUCTOR
+	public StoreView( O1997 owner ) : base( owner ) {
 		InitStore();
 		RequestProducts();
 	}
 
 	public string StripParenthetical( string title ) {
 		Regex pattern = new Regex(@"\s+\(.+?\)$", RegexOptions.IgnoreCase);
-		string stripped = pattern.Replace(title, string.Empty);
-		return stripped;
+		return pattern.Replace(title, string.Empty);
 	}
 
 	public void InitStore () {
@@ -41,7 +40,7 @@ public class StoreView : O2133 {
 		string[] secondaryIds = O1828.O1837;
 		products = new List< IAPProduct >();
 		O2658.O2665("STORE&step=REQUEST_PRODUCTS");
-		IAP.requestProductData(primaryIds, secondaryIds, new Action<List<IAPProduct>>(OnProductDataReceived));
+		IAP.requestProductData(primaryIds, secondaryIds, OnProductDataReceived);
 	}
 
 	public void AwardPurchase( string productId ) {
@@ -204,8 +203,6 @@ public class StoreView : O2133 {
 		float panelWidth= lx/ 2f;
 		float panelHeight= ly/ 1f;
 
-		float marginX = ( lx - panelWidth ) /2;
-		float marginY = ( ly - panelHeight ) /2;
 		x = lx / 2f;
 		y = ly / 2f;
 		O1073 background = createBackground( panelWidth, panelHeight );
@@ -257,7 +254,6 @@ public class StoreView : O2133 {
 		buttonY += buttonSpacing /2f;
 
 		float padding = 8f;
-		float closeRowY = buttonY;
 		O814 closeButton= CreateButton("X", buttonHeight, buttonHeight );
 		closeButton.SetColors(new Color(1f, 0f, 0.5f), new Color(1f, 1f, 1f) );
 		closeButton.x = panelWidth/2f;
@@ -284,9 +280,7 @@ public class StoreView : O2133 {
 	
 	public void ReportLastError() {
 		string error = IAP.lastError;
-		if ( error.Equals( lastReportedError ) ) {
-
-		} else {
+		if ( !error.Equals( lastReportedError ) ) {
 			if ( error.Length > 3 ) {
 				O2658.O2665("STORE&error=" + error );
 			}
