@@ -3,9 +3,6 @@ public class PayTable {
 
 	public PayTable(  ) {
 		payouts = new int[110];
-		for (int i = 0; i < payouts.Length; i++) {
-			payouts[i] = 0;
-		}
 		LoadDefaultPayouts();
 	}
 	
